@@ -16,8 +16,7 @@ namespace Braletra.Six2Eight.SetupTools
 			catch (Exception)
 			{
 			}
-			Helper helper = new Helper();
-			helper.WriteResult(result);
+			new Helper().WriteResult(result);
 			return result;
 		}
 	}
